@@ -117,7 +117,7 @@ namespace Elrevan.Forms
 		/// <param name="helpUrl">If non-empty, shows a help icon and specifies the URL to pass to the HelpChosen event</param>
 		/// <returns>The index of the button that was pressed, where the first button is 1, 0 for the close box, -1 if cancelled</returns>
 		public static int Show(string headline,string message,string buttonListText, Image icon, string helpUrl) {
-			return Show(headline, message, buttonListText, icon, null, null);
+			return Show(headline, message, buttonListText, icon, helpUrl, null);
 		}
 
 		/// <summary>Pop up a question, for the user to answer</summary>
@@ -223,7 +223,7 @@ namespace Elrevan.Forms
 						name = name.Remove(0, 1);
 					}
 					if (name.StartsWith("-")) {
-						mCancelResult = (DialogResult)(index + 1);
+						mCancelResult = (DialogResult)(i + 1);
 						name = name.Remove(0, 1);
 					}
 

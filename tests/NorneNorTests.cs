@@ -1,0 +1,151 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Elrevan.Forms;
+using Microsoft.Win32;
+using NorneNor;
+using Xunit;
+
+/// <summary>
+/// The installer's jobs as Program starts them. The Visual Studio 2013 registry value stands in
+/// for an installed Visual Studio; the documents folder is the tests' HOME.
+/// </summary>
+public class NorneNorTests : IDisposable
+{
+    const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+    const string VSKey = @"Software\Microsoft\VisualStudio\12.0";
+    static readonly string Documents = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+    static readonly string[] Payload = { "FenlaLia.exe", "FenlaLia.exe.config", "AllaTra.exe", "Rules.xml", "libwinstubs.so" };
+    readonly string mDir = Path.Combine(Path.GetTempPath(), "norne-" + Guid.NewGuid().ToString("N"));
+
+    public NorneNorTests()
+    {
+        Directory.CreateDirectory(mDir);
+        SetVisualStudioLocation(Path.Combine(mDir, "vs"));
+    }
+
+    public void Dispose()
+    {
+        Registry.CurrentUser.DeleteSubKeyTree(VSKey, false);
+        Directory.Delete(mDir, true);
+        var vs = Path.Combine(Documents, "Visual Studio 2013");
+        if (Directory.Exists(vs)) Directory.Delete(vs, true);
+    }
+
+    static void SetVisualStudioLocation(string folder)
+    {
+        using (var key = Registry.CurrentUser.CreateSubKey(VSKey)) key.SetValue("VisualStudioLocation", folder);
+    }
+
+    static void Run(bool install, string pathOverride)
+    {
+        new SetupForm().StartInstallOrUninstall(false, install, pathOverride);
+    }
+
+    static string Addins(string location) { return Path.Combine(Path.Combine(location, "Visual Studio 2013"), "Addins"); }
+
+    static object LookInFolder(string location)
+    {
+        using (var key = Registry.CurrentUser.OpenSubKey(VSKey + @"\AutomationOptions\LookInFolders"))
+            return key == null ? null : key.GetValue(Addins(location));
+    }
+
+    // Every payload file the build has put beside the installer is copied, and only those.
+    static void AssertInstalled(string location)
+    {
+        var source = Path.GetDirectoryName(typeof(SetupForm).Assembly.Location);
+        var target = Path.Combine(Addins(location), "ElrevanUtils");
+        Assert.True(Directory.Exists(target));
+        foreach (var name in Payload)
+            Assert.Equal(File.Exists(Path.Combine(source, name)), File.Exists(Path.Combine(target, name)));
+    }
+
+    [Fact]
+    public void InstallToDefaultLocation()
+    {
+        Run(true, "");
+        AssertInstalled(Documents);
+        Assert.NotNull(LookInFolder(Documents));
+    }
+
+    [Fact]
+    public void InstallWithPathOverride()
+    {
+        Run(true, mDir);
+        AssertInstalled(mDir);
+        Assert.NotNull(LookInFolder(mDir));
+        Assert.False(Directory.Exists(Addins(Documents)));
+    }
+
+    [Fact]
+    public void InstallIntoVisualStudiosOwnFolderRegistersNothing()
+    {
+        SetVisualStudioLocation(Path.Combine(mDir, "Visual Studio 2013"));
+        Run(true, mDir);
+        AssertInstalled(mDir);
+        Assert.Null(LookInFolder(mDir));
+    }
+
+    [Fact]
+    public void NoVisualStudioInstallsNothing()
+    {
+        Registry.CurrentUser.DeleteSubKeyTree(VSKey, false);
+        Run(true, "");
+        Assert.False(Directory.Exists(Addins(Documents)));
+    }
+
+    [Fact]
+    public void UninstallRemovesDefaultInstall()
+    {
+        Run(true, "");
+        Run(false, "");
+        Assert.False(Directory.Exists(Path.Combine(Addins(Documents), "ElrevanUtils")));
+    }
+
+    [Fact]
+    public void UnknownArgumentPrintsSyntaxAndReturnsOne()
+    {
+        var main = typeof(SetupForm).Assembly.GetType("NorneNor.Program").GetMethod("Main", Any);
+        var output = new StringWriter();
+        var stdout = Console.Out;
+        Console.SetOut(output);
+        try { Assert.Equal(1, main.Invoke(null, new object[] { new[] { "-x" } })); }
+        finally { Console.SetOut(stdout); }
+        Assert.Contains("NorneNor -i <path>", output.ToString());
+    }
+
+    // ReportForm.Show is modal: the form is driven from the idle loop of its own dialog.
+    static int ShowReport(Func<int> show, Action<Form> drive)
+    {
+        EventHandler idle = null;
+        idle = (s, e) =>
+        {
+            foreach (Form f in Application.OpenForms)
+                if (f is ReportForm) { Application.Idle -= idle; drive(f); return; }
+        };
+        Application.Idle += idle;
+        try { return show(); }
+        finally { Application.Idle -= idle; }
+    }
+
+    [Fact]
+    public void ReportWithHelpUrlShowsHelpButton()
+    {
+        bool shown = false;
+        ShowReport(() => ReportForm.Show("Headline", "Message", "*-&OK", null, "help.html"), f =>
+        {
+            shown = ((Button)typeof(ReportForm).GetField("mHelpButton", Any).GetValue(f)).Visible;
+            f.Close();
+        });
+        Assert.True(shown);
+    }
+
+    [Fact]
+    public void EscapeAnswersTheCancelButton()
+    {
+        int answer = ShowReport(() => ReportForm.Show("Headline", "Question?", "Yes,-No"),
+            f => typeof(Control).GetMethod("OnKeyDown", Any).Invoke(f, new object[] { new KeyEventArgs(Keys.Escape) }));
+        Assert.Equal(2, answer);
+    }
+}
