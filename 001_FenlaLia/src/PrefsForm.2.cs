@@ -207,8 +207,8 @@ namespace FenlaLia
          mConvertDoubleSlashComments = GetPrefBool( "DocComment", "ConvertDoubleSlashComments", true );
 
          uOutliningOnOpenDocCheckbox.Checked     = GetPrefBool( "OutlineDocComment", "OnOpenDoc", false );
-         uOutliningEatBlankLineCheckbox.Checked  = GetPrefBool( "OutlineDocComment", "SkipFirstLine", true );
-         uOutliningSkipFirstLineCheckbox.Checked = GetPrefBool( "OutlineDocComment", "EatTrailingBlank", true );
+         uOutliningEatBlankLineCheckbox.Checked  = GetPrefBool( "OutlineDocComment", "EatTrailingBlank", true );
+         uOutliningSkipFirstLineCheckbox.Checked = GetPrefBool( "OutlineDocComment", "SkipFirstLine", true );
 
          uOutlineAttrOnOpenDocCheckBox.Checked    = GetPrefBool( "OutlineAttr", "OnOpenDoc", false );
          uOutlineAttrTrimBlanksCheckBox.Checked   = GetPrefBool( "OutlineAttr", "EatBlanks", true );
