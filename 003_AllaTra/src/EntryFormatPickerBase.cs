@@ -102,7 +102,7 @@ namespace AllaTra
 			this.sepTop = wiz.GetPrefString("DocComment", "Separator", "////////////////////////////////////////////////////////////////////////////////////////////////////");
 			this.sepBot = wiz.GetPrefString("DocComment", "SeparatorB", "////////////////////////////////////////////////////////////////////////////////////////////////////");
 			this.lineHead = wiz.GetPrefString("DocComment", "LineHeader2", "/// ");
-			this.currentAlignGroups = wiz.GetPrefBool("DocComment", "AlignBlockStartColumns", true);
+			this.currentAlignGroups = wiz.GetPrefBool("Format", "AlignBlockStartColumns", true);
 			this.currentTag = wiz.GetPrefString("Format", this.PrefBaseName + "Tag", "");
 			this.currentNewline = wiz.GetPrefString("Format", this.PrefBaseName + "Newline", "");
 			this.currentBody = wiz.GetPrefString("Format", this.PrefBaseName + "Body", "");
@@ -311,7 +311,7 @@ namespace AllaTra
 			if (xmlElement["AlignBlockStartColumns"] != null)
 			{
 				// The value is stored as the same "true"/"false" text the XML holds.
-				wiz.SetPref("DocComment", "AlignBlockStartColumns", xmlElement["AlignBlockStartColumns"].GetAttribute("value"));
+				wiz.SetPref("Format", "AlignBlockStartColumns", xmlElement["AlignBlockStartColumns"].GetAttribute("value"));
 			}
 			this.ReadChoices(wiz);
 		}
