@@ -268,13 +268,19 @@ public class FenlaLiaTests : IDisposable
             grid.Rows.Add("dropped", "");
             Get<Button>(dialog, "uOkButton").PerformClick();
         };
-        Answering(DialogResult.OK, () => Call(form, "RulesButton_Click", Get<Button>(form, "uAcronymButton"), EventArgs.Empty), edit);
+        Action click = () => Call(form, "RulesButton_Click", Get<Button>(form, "uAcronymButton"), EventArgs.Empty);
+        Answering(DialogResult.OK, click, edit);
         var doc = new XmlDocument();
         doc.Load(Path.Combine(mRules, "Replacement.xml"));
         var words = doc.DocumentElement.SelectNodes("Replace").Cast<XmlElement>().Select(e => e.GetAttribute("word")).ToList();
         Assert.Contains("xml", words);
         Assert.Contains("gui", words);
         Assert.DoesNotContain("dropped", words);
+
+        // A second click opens the exported file.
+        int rows = 0;
+        Answering(DialogResult.Cancel, click, dialog => { rows = Get<DataGridView>(dialog, "uGrid").Rows.Count; dialog.DialogResult = DialogResult.Cancel; });
+        Assert.Equal(words.Count + 1, rows);
     }
 
     [Fact]
