@@ -164,6 +164,14 @@ public class FenlaLiaTests : IDisposable
     }
 
     [Fact]
+    public void FollowWith_AnUnknownStoredValueFallsBackAlone()
+    {
+        WritePrefs("<Format><EntryTag value='7'/><EntryNewline value='Space'/><EntryBody value='Newline'/></Format>");
+        Click(Open(), "ApplyButton_Click");
+        Assert.Equal(new[] { "Space", "Space", "Newline" }, new[] { "EntryTag", "EntryNewline", "EntryBody" }.Select(n => Pref(PrefsFile, "Format", n)));
+    }
+
+    [Fact]
     public void Preview_FollowsTheLayoutChoices()
     {
         WritePrefs("<Format><EntryTag value='Newline'/><EntryBody value='Newline'/></Format>");

@@ -51,9 +51,9 @@ namespace FenlaLia
 				mAlignBlockStartColumns = GetPrefBool("Format", "AlignBlockStartColumns", true, mPrefSetRoot);
 
 				if (!Enum.IsDefined(typeof(FollowWith), mEntryFollowTagWith))
-					mEntryFollowBodyWith = FollowWith.Space;
+					mEntryFollowTagWith = FollowWith.Space;
 				if (!Enum.IsDefined(typeof(FollowWith), mEntryFollowNewlineWith))
-					mEntryFollowBodyWith = FollowWith.Indent;
+					mEntryFollowNewlineWith = FollowWith.Indent;
 				if (!Enum.IsDefined(typeof(FollowWith), mEntryFollowBodyWith))
 					mEntryFollowBodyWith = FollowWith.Space;
 				if (!Enum.IsDefined(typeof(FollowWith), mGroupFollowTagWith))
