@@ -74,11 +74,12 @@ namespace FenlaLia
 				folders = new[] { GetPrefsFolder() };
 
 			string found = string.Empty;
-			foreach (string folder in folders)
+			foreach (string entry in folders)
 			{
-				if (!Directory.Exists(folder.Trim()))
+				string folder = entry.Trim();
+				if (!Directory.Exists(folder))
 					continue;
-				string path = Path.Combine(folder.Trim(), filename);
+				string path = Path.Combine(folder, filename);
 				if (!mustExist)
 					found = path;
 				else if (File.Exists(path))
