@@ -129,23 +129,53 @@ public class NorneNorTests : IDisposable
         finally { Application.Idle -= idle; }
     }
 
-    [Fact]
-    public void ReportWithHelpUrlShowsHelpButton()
+    static void Press(Form f, Keys key)
     {
-        bool shown = false;
-        ShowReport(() => ReportForm.Show("Headline", "Message", "*-&OK", null, "help.html"), f =>
-        {
-            shown = ((Button)typeof(ReportForm).GetField("mHelpButton", Any).GetValue(f)).Visible;
-            f.Close();
-        });
-        Assert.True(shown);
+        typeof(Control).GetMethod("OnKeyDown", Any).Invoke(f, new object[] { new KeyEventArgs(key) });
     }
 
     [Fact]
-    public void EscapeAnswersTheCancelButton()
+    public void ReportWithHelpUrlShowsHelpButtonAndF1AsksForHelp()
     {
-        int answer = ShowReport(() => ReportForm.Show("Headline", "Question?", "Yes,-No"),
-            f => typeof(Control).GetMethod("OnKeyDown", Any).Invoke(f, new object[] { new KeyEventArgs(Keys.Escape) }));
-        Assert.Equal(2, answer);
+        bool shown = false;
+        string asked = null;
+        EventHandler<HelpChosenEventArgs> help = (s, e) => asked = e.HelpUrl;
+        ReportForm.HelpChosen += help;
+        try
+        {
+            ShowReport(() => ReportForm.Show("Headline", "Message", "*-&OK", null, "help.html"), f =>
+            {
+                shown = ((Button)typeof(ReportForm).GetField("mHelpButton", Any).GetValue(f)).Visible;
+                Press(f, Keys.F1);
+                f.Close();
+            });
+        }
+        finally { ReportForm.HelpChosen -= help; }
+        Assert.True(shown);
+        Assert.Equal("help.html", asked);
+    }
+
+    [Fact]
+    public void EscapeAnswersTheCancelButton_TheCloseBoxAnswersZero()
+    {
+        Assert.Equal(2, ShowReport(() => ReportForm.Show("Headline", "Question?", "Yes,-No"), f => Press(f, Keys.Escape)));
+        Assert.Equal(1, ShowReport(() => ReportForm.Show("Headline", "Question?", "Yes,No"), f => ((Button)f.Controls.Find("mButton2", true)[0]).PerformClick()));
+        Assert.Equal(0, ShowReport(() => ReportForm.Show("Headline", "Question?", "Yes,No"), f => f.Close()));
+    }
+
+    // Two progress forms at once, the second started when the first is full: each closes itself.
+    [Fact]
+    public void ProgressFormsShownTogetherBothClose()
+    {
+        var first = new ProgressForm("first");
+        first.Show();
+        var bar = (ProgressBar)first.Controls.Find("mProgress", true)[0];
+        var deadline = DateTime.Now.AddSeconds(3);
+        while (bar.Value < bar.Maximum && DateTime.Now < deadline) Application.DoEvents();
+        var second = new ProgressForm("second");
+        second.Show();
+        while ((first.Visible || second.Visible) && DateTime.Now < deadline) Application.DoEvents();
+        Assert.False(first.Visible);
+        Assert.False(second.Visible);
     }
 }

@@ -45,11 +45,11 @@ namespace NorneNor
 		#region Private data + members
 
 		/// <summary>
-		/// Static, so shared by all instances. Each constructor call resets counter and replaces
-		/// the timer.
+		/// Each form has its own counter and timer, so forms shown at the same time do not
+		/// disturb each other.
 		/// </summary>
-		static int counter;
-		static Timer mTimer;
+		int counter;
+		Timer mTimer;
 
 		// Advance the progress bar until it reaches its maximum
 		private void mTimer_Tick(object sender, EventArgs e) {

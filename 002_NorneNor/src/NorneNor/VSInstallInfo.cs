@@ -95,6 +95,8 @@ namespace NorneNor
 			}
 			catch (Exception)
 			{
+				// Passed on, so the installer reports the add-in path as not registered.
+				throw;
 			}
 
 			// Add path to addin search path (if it does not already exist): path is HKCU\Software\Microsoft\VisualStudio\Visual StudioXX.0\AutomationOptions\LookInFolders
@@ -115,6 +117,7 @@ namespace NorneNor
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 		}
 	}

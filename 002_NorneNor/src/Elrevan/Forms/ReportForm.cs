@@ -152,14 +152,16 @@ namespace Elrevan.Forms
 
 			// mButtonN returns DialogResult N and shows the Nth name from the right, so this maps
 			// back to a left-to-right position. With "Yes,No", mButton1 (OK = 1) shows No and
-			// gives 2 - 1 + 1 = 2.
-			int ret = buttonList.Length - (int)result + 1;
+			// gives 2 - 1 + 1 = 2. The close box returns Cancel as mButton2 does, so it is told
+			// apart by mClosedByBox and gives 0.
+			int ret = f.mClosedByBox ? 0 : buttonList.Length - (int)result + 1;
 			// Recorded after the dialog closes. Once quietFlag is set, later calls with the same
 			// object return lastResult without showing anything.
 			if (suppress != null) {
 				suppress.quietFlag = f.mSuppressCheckBox.Checked;
 				suppress.lastResult = ret;
 			}
+			f.Dispose();
 			return ret;
 		}
 		#endregion
@@ -168,9 +170,10 @@ namespace Elrevan.Forms
 		#region Events
 
 		/// <summary>
-		/// Raised from F1 or the help button, and only when a help URL is set.
+		/// Raised from F1 or the help button, and only when a help URL is set. Static, since the
+		/// forms are created inside Show.
 		/// </summary>
-		public EventHandler<HelpChosenEventArgs> HelpChosen;
+		public static EventHandler<HelpChosenEventArgs> HelpChosen;
 
 		#endregion
 
@@ -195,7 +198,7 @@ namespace Elrevan.Forms
 			mTextBox.AppendText(message + "\n\n");
 			// Re-select the message span so it gets the 10pt regular body font. The colour set
 			// above is not reset here.
-			mTextBox.Select(headline.Length + 2, message.Length);
+			mTextBox.Select(headline.Length + 3, message.Length);
 			mTextBox.SelectionFont = new Font("Arial", 10, FontStyle.Regular);
 
 			// Collapse the selection to the start so no text shows as highlighted.
@@ -277,8 +280,17 @@ namespace Elrevan.Forms
 			}
 		}
 
+		/// <summary>
+		/// A close that arrives before any answer is set comes from the close box.
+		/// </summary>
+		protected override void WndProc(ref Message m) {
+			if (m.Msg == 0x0010 && DialogResult == DialogResult.None) mClosedByBox = true; // WM_CLOSE
+			base.WndProc(ref m);
+		}
+
 		DialogResult mCancelResult;
 		private string mHelpUrl;
+		private bool mClosedByBox;
 
 		#endregion
 	}
