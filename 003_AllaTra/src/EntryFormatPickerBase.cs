@@ -94,10 +94,15 @@ namespace AllaTra
 			System.IO.Stream manifestResourceStream = Assembly.GetExecutingAssembly().GetManifestResourceStream("AllaTra.Resources." + this.PrefBaseName + "FormatPickerData.xml");
 			this.mSkinDoc = new XmlDocument();
 			this.mSkinDoc.Load(manifestResourceStream);
+			manifestResourceStream.Dispose();
 			this.SetTitles(wiz);
 			// Reset the layout cursor so a repeated activation rebuilds from the top instead of
 			// below the earlier entries.
 			this.pos = new Point(6, 8);
+			if (this.font != null)
+			{
+				this.font.Dispose();
+			}
 			this.font = new Font("Arial", 10f, FontStyle.Bold);
 			this.sepTop = wiz.GetPrefString("DocComment", "Separator", "////////////////////////////////////////////////////////////////////////////////////////////////////");
 			this.sepBot = wiz.GetPrefString("DocComment", "SeparatorB", "////////////////////////////////////////////////////////////////////////////////////////////////////");
@@ -118,7 +123,11 @@ namespace AllaTra
 				int.TryParse(attribute, out this.entryHeight);
 			}
 			// The list is rebuilt on every activation, and AddEntry recomputes currentSelected and
-			// selectedButton.
+			// selectedButton. Disposing a control also takes it out of the panel.
+			while (this.mPanel.Controls.Count > 0)
+			{
+				this.mPanel.Controls[0].Dispose();
+			}
 			this.mPanel.Controls.Clear();
 			this.currentSelected = false;
 			this.selectedButton = null;
