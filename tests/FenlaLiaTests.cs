@@ -166,9 +166,9 @@ public class FenlaLiaTests : IDisposable
     [Fact]
     public void FollowWith_AnUnknownStoredValueFallsBackAlone()
     {
-        WritePrefs("<Format><EntryTag value='7'/><EntryNewline value='Space'/><EntryBody value='Newline'/></Format>");
+        WritePrefs("<Format><EntryTag value='7'/><EntryNewline value='8'/><EntryBody value='Newline'/></Format>");
         Click(Open(), "ApplyButton_Click");
-        Assert.Equal(new[] { "Space", "Space", "Newline" }, new[] { "EntryTag", "EntryNewline", "EntryBody" }.Select(n => Pref(PrefsFile, "Format", n)));
+        Assert.Equal(new[] { "Space", "Indent", "Newline" }, new[] { "EntryTag", "EntryNewline", "EntryBody" }.Select(n => Pref(PrefsFile, "Format", n)));
     }
 
     [Fact]
@@ -206,7 +206,7 @@ public class FenlaLiaTests : IDisposable
     }
 
     [Fact]
-    public void TickingAMenuCommand_SavesItAndShowsTheRestartNotice()
+    public void TickingAMenuCommandOrLiveCreation_SavesItAndShowsTheRestartNotice()
     {
         var form = Open();
         Get<CheckedListBox>(form, "uContextMenuList").SetItemChecked(1, true);
@@ -214,6 +214,24 @@ public class FenlaLiaTests : IDisposable
         Assert.Contains("Menu Layout", texts.Single());
         Assert.Equal("true", Pref(PrefsFile, "Menus", "CMDocThisScope"));
         Assert.Equal("true", Pref(PrefsFile, "Menus", "MMDocThisFile"));
+
+        form = Open();
+        Get<CheckBox>(form, "uLiveCreateCheckBox").Checked = false;
+        texts = Answering(DialogResult.OK, () => Click(form, "ApplyButton_Click"));
+        Assert.Contains("restarted Visual Studio", texts.Single());
+        Assert.Equal("false", Pref(PrefsFile, "DocComment", "LiveCommentCreation"));
+    }
+
+    [Fact]
+    public void ClipColumnFour_IsShownAgainOnTheNextStart()
+    {
+        var form = Open();
+        Get<CheckBox>(form, "uClipSepsCheckBox").Checked = true;
+        Get<TextBox>(form, "uClipSepsField").Text = "4";
+        Click(form, "ApplyButton_Click");
+        form = Open();
+        Assert.True(Get<CheckBox>(form, "uClipSepsCheckBox").Checked);
+        Assert.Equal("4", Get<TextBox>(form, "uClipSepsField").Text);
     }
 
     [Fact]
@@ -226,6 +244,11 @@ public class FenlaLiaTests : IDisposable
         Assert.Equal("#80381868", Pref(PrefsFile, "DocBox", "FillColour"));
 
         var swatch = Get<PictureBox>(Open(), "uCustomFillColour").BackColor;
+        Assert.Equal(new[] { 0x80, 0x38, 0x18, 0x68 }, new int[] { swatch.A, swatch.R, swatch.G, swatch.B });
+
+        // A stored list of five numbers is read as a,r,g,b.
+        WritePrefs("<DocBox><FillColour value='128,56,24,104,0'/></DocBox>");
+        swatch = Get<PictureBox>(Open(), "uCustomFillColour").BackColor;
         Assert.Equal(new[] { 0x80, 0x38, 0x18, 0x68 }, new int[] { swatch.A, swatch.R, swatch.G, swatch.B });
     }
 
@@ -292,11 +315,20 @@ public class FenlaLiaTests : IDisposable
     }
 
     [Fact]
-    public void RulesButton_WithNoExistingFolderOnThePath_SaysSo()
+    public void RulesButton_WithNoExistingFolderOnThePathOrNoSectionInTheRules_SaysSo()
     {
         var form = OpenOnRulesPath(Path.Combine(mDir, "missing"));
         var texts = Answering(DialogResult.OK, () => Call(form, "RulesButton_Click", Get<Button>(form, "button6"), EventArgs.Empty));
         Assert.Contains("None of the folders", texts.Single());
+
+        // The extension's rules file, which wins, lacks the Templates section.
+        Directory.CreateDirectory(Path.Combine(mDir, "Files"));
+        File.WriteAllText(Path.Combine(mDir, "Files", "Rules.xml"), "<AutoDoc><Lists/></AutoDoc>");
+        using (var key = Registry.CurrentUser.CreateSubKey(@"Software\Elrevan\ElrevanUtils")) key.SetValue("ExtPath", Path.Combine(mDir, "Ext.dll"));
+        Get<TextBox>(form, "uRulesSearchPathsTextBox").Text = mRules;
+        try { texts = Answering(DialogResult.OK, () => Call(form, "RulesButton_Click", Get<Button>(form, "button3"), EventArgs.Empty)); }
+        finally { using (var key = Registry.CurrentUser.CreateSubKey(@"Software\Elrevan\ElrevanUtils")) key.DeleteValue("ExtPath"); }
+        Assert.Contains("chosen section is not present", texts.Single());
     }
 
     [Fact]

@@ -30,6 +30,7 @@ namespace FenlaLia
                break;
             }
          }
+         uInstalledFonts.Dispose();
 
          //Correct fonts for each control on Windows XP style OSes:
          if( missing_segoe )
@@ -565,7 +566,7 @@ namespace FenlaLia
                   int cpt = (bits.Length<4) ? 1 : 0;
                   foreach( var featom in bits )
                   {
-                     if( cpt > cpts.Length )
+                     if( cpt >= cpts.Length )
                         break;
                      // A piece that does not parse still advances the index. TryParse leaves that
                      // component at zero.
@@ -595,7 +596,8 @@ namespace FenlaLia
          // "No", "false" and "0" give false. Anything else, such as the "Default" sentinel, gives
          // the default.
          if( firstChar.Length > 1 )
-            firstChar = firstChar.Substring(0,1).ToLower();
+            firstChar = firstChar.Substring(0,1);
+         firstChar = firstChar.ToLower();
          if( "yt1".Contains(firstChar) )
             return true;
          if( "nf0".Contains(firstChar) )
@@ -758,6 +760,7 @@ namespace FenlaLia
                   catch{}
                   reg.SetValue( "PrefsFolder", folder_path, RegistryValueKind.String );
                }
+               reg.Close();
             }
          }
          catch{} //may be READ-ONLY registry, we can cope with this

@@ -172,16 +172,14 @@ namespace FenlaLia
 			SetPref("DocComment", "LiveCommentUpdate", CheckBoxToText(uLiveUpdateOption));
 			SetPref("DocComment", "LiveSLCommentUpdate", CheckBoxToText(uLiveUpdateOption));
 			SetPref("DocComment", "LiveTabNav", CheckBoxToText(uLiveTabNavOption));
-			// The previous live-update and live-creation values were read before the checkboxes
-			// were written, so comparing them against the stored values now shows whether the user
-			// changed them. LiveCommentCreation is written only after this comparison, so a change
-			// to that checkbox alone does not mark a restart here.
+			SetPref("DocComment", "LiveCommentCreation", CheckBoxToText(uLiveCreateCheckBox));
+			// The previous live-aid values were read before the checkboxes were written, so
+			// comparing them against the stored values now shows whether the user changed them.
 			if (liveUpProorEnabled != GetPrefBool("DocComment", "LiveCommentUpdate", true) || liveCreateEnabled != GetPrefBool("DocComment", "LiveCommentCreation", true)
 				 || liveTabNav != GetPrefBool("DocComment", "LiveTabNav", false))
 			{
 				restartRequired = true;
 			}
-			SetPref("DocComment", "LiveCommentCreation", CheckBoxToText(uLiveCreateCheckBox));
 
 			bool isEntitiesControlForward = (uConvertEnabledOption.Checked && uConvertEntitiesOption.Checked);
 			bool isSquigglesControlForward = (uConvertEnabledOption.Checked && uConvertSquiggliesOption.Checked);
@@ -312,10 +310,10 @@ namespace FenlaLia
 			FillCombo("DocComment", "SeparatorB", "////////////////////////////////////////////////////////////////////////////////////////////////////", uSeparatorBComboBox, mPrefSetRoot);
 
 			int clip_cols = GetPrefInt("DocComment", "SeparatorClipCol", -1);
-			// Only values above 4 count as a clip column; otherwise the field shows 100 and the
-			// box is cleared.
-			uClipSepsField.Text = (clip_cols > 4 ? clip_cols.ToString() : "100");
-			uClipSepsCheckBox.Checked = (clip_cols > 4);
+			// Only values of 4 and above count as a clip column, as ReadBackSettings stores them;
+			// otherwise the field shows 100 and the box is cleared.
+			uClipSepsField.Text = (clip_cols >= 4 ? clip_cols.ToString() : "100");
+			uClipSepsCheckBox.Checked = (clip_cols >= 4);
 
 			//
 			// Get blanks data and validate

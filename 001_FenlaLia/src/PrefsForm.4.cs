@@ -770,7 +770,7 @@ namespace FenlaLia
 						{
 							// The first comment under an "AutoDoc" root is kept as the exported
 							// file's header. Prefixes and WordExpansions exports skip this.
-							if ((!pathTags.EndsWith("\\Prefixes")) && (!pathTags.EndsWith("\\WordExpansions")) && (root.Name.Equals("AutoDoc", StringComparison.OrdinalIgnoreCase)) && (root.ChildNodes.Count > 0))
+							if ((!pathTags.EndsWith("\\Prefixes")) && (!pathTags.EndsWith("\\WordExpansions")) && (root != null) && (root.Name.Equals("AutoDoc", StringComparison.OrdinalIgnoreCase)) && (root.ChildNodes.Count > 0))
 							{
 								// Top node - extract first comment node to use as arbitrary header comment for the whole file:
 								for (int i = 0; i < root.ChildNodes.Count; i++)
@@ -851,6 +851,7 @@ namespace FenlaLia
 						{
 							document.Save(dstFilename);
 						}
+						dln.Dispose();
 						return;
 					}
 					else if (pathTags.Contains("Splittable"))
@@ -864,6 +865,7 @@ namespace FenlaLia
 						{
 							document.Save(dstFilename);
 						}
+						dln.Dispose();
 						return;
 					}
 					else if (pathTags.Contains("UserVariables"))
@@ -877,6 +879,7 @@ namespace FenlaLia
 						{
 							document.Save(dstFilename);
 						}
+						dln.Dispose();
 						return;
 					}
 					else

@@ -44,8 +44,8 @@ namespace FenlaLia
         folder = Path.Combine(folder, "ElrevanUtils");
         if (Directory.Exists(folder)) { return folder; }
       }
-      // When the app folder is known, this returns its parent, not the folder itself; the Addins
-      // path reaches here only when it does not exist, and then its parent is returned.
+      else { return folder; }
+      // The Addins path reaches here only when it does not exist, and then its parent is returned.
       return Path.GetDirectoryName(folder);
     }
 
@@ -99,10 +99,10 @@ namespace FenlaLia
       string val = null;
       try
       {
-        var Key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\Elrevan\ElrevanUtils");
         // A missing subkey or value throws NullReferenceException, caught below as "use the
         // default".
-        val = Key.GetValue(name).ToString();
+        using (var Key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\Elrevan\ElrevanUtils"))
+          val = Key.GetValue(name).ToString();
       } catch {}
 
       // An empty stored string is treated the same as a missing one.
@@ -117,10 +117,10 @@ namespace FenlaLia
       int val = defaultVal;
       try
       {
-        var Key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\Elrevan\ElrevanUtils");
         // The cast only succeeds for DWord values; a string or QWord value throws and the default
         // is returned.
-        val = (int)Key.GetValue(name);
+        using (var Key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\Elrevan\ElrevanUtils"))
+          val = (int)Key.GetValue(name);
       } catch { return defaultVal; }
       return val;
     }
@@ -129,9 +129,9 @@ namespace FenlaLia
       try
       {
         // CreateSubKey opens the key or creates it, so the first write also creates the key path.
-        var Key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\Elrevan\ElrevanUtils");
-        // Stored as DWord so ReadRegInt's int cast reads it back.
-        if (Key != null) { Key.SetValue(name, val, Microsoft.Win32.RegistryValueKind.DWord); }
+        using (var Key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\Elrevan\ElrevanUtils"))
+          // Stored as DWord so ReadRegInt's int cast reads it back.
+          if (Key != null) { Key.SetValue(name, val, Microsoft.Win32.RegistryValueKind.DWord); }
       } catch { }
     }
 
