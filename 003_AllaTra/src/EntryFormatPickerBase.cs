@@ -99,11 +99,10 @@ namespace AllaTra
 			// Reset the layout cursor so a repeated activation rebuilds from the top instead of
 			// below the earlier entries.
 			this.pos = new Point(6, 8);
-			if (this.font != null)
+			if (this.font == null)
 			{
-				this.font.Dispose();
+				this.font = new Font("Arial", 10f, FontStyle.Bold);
 			}
-			this.font = new Font("Arial", 10f, FontStyle.Bold);
 			this.sepTop = wiz.GetPrefString("DocComment", "Separator", "////////////////////////////////////////////////////////////////////////////////////////////////////");
 			this.sepBot = wiz.GetPrefString("DocComment", "SeparatorB", "////////////////////////////////////////////////////////////////////////////////////////////////////");
 			this.lineHead = wiz.GetPrefString("DocComment", "LineHeader2", "/// ");
