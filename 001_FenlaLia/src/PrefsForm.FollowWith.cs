@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using System.Xml.Serialization;
 
 namespace FenlaLia {
     public partial class PrefsForm : Form {
@@ -22,7 +21,7 @@ namespace FenlaLia {
         /// <summary>
         /// Constant values for the content of commenting comboboxes.
         /// </summary>
-        private static readonly PrefsForm.FollowWith[] cXmlEntryFollowTagOpts = {
+        private static readonly FollowWith[] cXmlEntryFollowTagOpts = {
             FollowWith.Nothing, FollowWith.Space, FollowWith.Indent, FollowWith.Newline
         };
         /// <summary>
@@ -36,7 +35,7 @@ namespace FenlaLia {
         /// After a newline there is no Newline choice, since the text already starts a new line;
         /// AlignColumn takes its place.
         /// </summary>
-        private static readonly PrefsForm.FollowWith[] cXmlEntryFollowNewlineOpts = {
+        private static readonly FollowWith[] cXmlEntryFollowNewlineOpts = {
             FollowWith.Nothing, FollowWith.Space, FollowWith.Indent, FollowWith.AlignColumn
         };
         private static readonly string[] cXmlEntryFollowNewlineNames = {
@@ -47,7 +46,7 @@ namespace FenlaLia {
         /// Body lists add AlignColumn after Newline, and its name text describes a newline plus
         /// aligning the closing tag, so its meaning here differs from the newline lists.
         /// </summary>
-        private static readonly PrefsForm.FollowWith[] cXmlEntryFollowBodyOpts = {
+        private static readonly FollowWith[] cXmlEntryFollowBodyOpts = {
             FollowWith.Nothing, FollowWith.Space, FollowWith.Indent, FollowWith.Newline,
             FollowWith.AlignColumn
         };
@@ -57,20 +56,20 @@ namespace FenlaLia {
             "a newline, and indent the end </tag> to the same column as the text."
         };
 
-        private static readonly PrefsForm.FollowWith[] cXmlGroupFollowTagOpts = {
+        private static readonly FollowWith[] cXmlGroupFollowTagOpts = {
             FollowWith.Nothing, FollowWith.Space, FollowWith.Indent, FollowWith.Newline
         };
         private static readonly string[] cXmlGroupFollowTagNames = {
             "nothing.", "a space character.", "a tab character.", "a newline."
         };
-        private static readonly PrefsForm.FollowWith[] cXmlGroupFollowNewlineOpts = {
+        private static readonly FollowWith[] cXmlGroupFollowNewlineOpts = {
             FollowWith.Nothing, FollowWith.Space, FollowWith.Indent, FollowWith.AlignColumn
         };
         private static readonly string[] cXmlGroupFollowNewlineNames = {
             "left-align the text.", "indent the text (one space).",
             "indent the text (one tabstop).", "align the text with the start of the previous line."
         };
-        private static readonly PrefsForm.FollowWith[] cXmlGroupFollowBodyOpts = {
+        private static readonly FollowWith[] cXmlGroupFollowBodyOpts = {
             FollowWith.Nothing, FollowWith.Space, FollowWith.Indent, FollowWith.Newline,
             FollowWith.AlignColumn
         };
@@ -84,13 +83,13 @@ namespace FenlaLia {
         /// Single-line entries offer no Newline or AlignColumn choices, so they keep their tag and
         /// text on one line.
         /// </summary>
-        private static readonly PrefsForm.FollowWith[] cXmlSingleFollowTagOpts = {
+        private static readonly FollowWith[] cXmlSingleFollowTagOpts = {
             FollowWith.Nothing, FollowWith.Space, FollowWith.Indent
         };
         private static readonly string[] cXmlSingleFollowTagNames = {
             "nothing.", "a space character.", "a tab character."
         };
-        private static readonly PrefsForm.FollowWith[] cXmlSingleFollowBodyOpts = {
+        private static readonly FollowWith[] cXmlSingleFollowBodyOpts = {
             FollowWith.Nothing, FollowWith.Space, FollowWith.Indent
         };
         private static readonly string[] cXmlSingleFollowBodyNames = {
@@ -101,13 +100,13 @@ namespace FenlaLia {
         /// Doxygen tag lists start at Space rather than Nothing, so there is always at least one
         /// separator after the tag.
         /// </summary>
-        private static readonly PrefsForm.FollowWith[] cDoxyEntryFollowTagWithOpts = {
+        private static readonly FollowWith[] cDoxyEntryFollowTagWithOpts = {
             FollowWith.Space, FollowWith.Indent, FollowWith.Newline
         };
         private static readonly string[] cDoxyEntryFollowTagWithNames = {
             "a space character.", "a tab character.", "a newline."
         };
-        private static readonly PrefsForm.FollowWith[] cDoxyEntryFollowNewlineOpts = {
+        private static readonly FollowWith[] cDoxyEntryFollowNewlineOpts = {
             FollowWith.Nothing, FollowWith.Space, FollowWith.Indent, FollowWith.AlignColumn
         };
         private static readonly string[] cDoxyEntryFollowNewlineNames = {
@@ -117,40 +116,40 @@ namespace FenlaLia {
         /// <summary>
         /// Doxygen bodies offer only Nothing, so their combobox has a single entry.
         /// </summary>
-        private static readonly PrefsForm.FollowWith[] cDoxyEntryFollowBodyOpts = {
+        private static readonly FollowWith[] cDoxyEntryFollowBodyOpts = {
             FollowWith.Nothing
         };
         private static readonly string[] cDoxyEntryFollowBodyNames = {
             "nothing."
         };
 
-        private static readonly PrefsForm.FollowWith[] cDoxyGroupFollowTagOpts = {
+        private static readonly FollowWith[] cDoxyGroupFollowTagOpts = {
             FollowWith.Space, FollowWith.Indent, FollowWith.Newline
         };
         private static readonly string[] cDoxyGroupFollowTagNames = {
             "a space character.", "a tab character.", "a newline."
         };
-        private static readonly PrefsForm.FollowWith[] cDoxyGroupFollowNewlineOpts = {
+        private static readonly FollowWith[] cDoxyGroupFollowNewlineOpts = {
             FollowWith.Nothing, FollowWith.Space, FollowWith.Indent, FollowWith.AlignColumn
         };
         private static readonly string[] cDoxyGroupFollowNewlineNames = {
             "left-align the text.", "indent the text (one space).",
             "indent the text (one tabstop).", "align the text with the start of the previous line."
         };
-        private static readonly PrefsForm.FollowWith[] cDoxyGroupFollowBodyOpts = {
+        private static readonly FollowWith[] cDoxyGroupFollowBodyOpts = {
             FollowWith.Nothing
         };
         private static readonly string[] cDoxyGroupFollowBodyNames = {
             "nothing."
         };
 
-        private static readonly PrefsForm.FollowWith[] cDoxySingleFollowTagOpts = {
+        private static readonly FollowWith[] cDoxySingleFollowTagOpts = {
             FollowWith.Space, FollowWith.Indent
         };
         private static readonly string[] cDoxySingleFollowTagNames = {
             "a space character.", "a tab character."
         };
-        private static readonly PrefsForm.FollowWith[] cDoxySingleFollowBodyOpts = {
+        private static readonly FollowWith[] cDoxySingleFollowBodyOpts = {
             FollowWith.Nothing
         };
         private static readonly string[] cDoxySingleFollowBodyNames = {
@@ -172,14 +171,13 @@ namespace FenlaLia {
         };
 
         /// <summary>
-        /// Sixteen preset colours as packed integers, the first eight dark and the last eight
-        /// light; unchecked keeps the cast from failing if a value ever exceeds int range.
+        /// Sixteen preset colours as packed integers, the first eight dark and the last eight light.
         /// </summary>
         private static int[] mCustomColours = {
-            unchecked((int)0x563A2C), unchecked((int)0x4D462F), unchecked((int)0x214123), unchecked((int)0x294F56),
-            unchecked((int)0x18185A), unchecked((int)0x452750), unchecked((int)0x522942), unchecked((int)0x623133),
-            unchecked((int)0xD9BEB5), unchecked((int)0xD1CAAB), unchecked((int)0xC2E2C5), unchecked((int)0xC2E7E9),
-            unchecked((int)0xD8DAEF), unchecked((int)0xDED0EE), unchecked((int)0xF8DEEF), unchecked((int)0xFCDEDA),
+            0x563A2C, 0x4D462F, 0x214123, 0x294F56,
+            0x18185A, 0x452750, 0x522942, 0x623133,
+            0xD9BEB5, 0xD1CAAB, 0xC2E2C5, 0xC2E7E9,
+            0xD8DAEF, 0xDED0EE, 0xF8DEEF, 0xFCDEDA,
         };
     }
 }

@@ -219,9 +219,6 @@ namespace FenlaLia
 			// Current combo choices are read back before SetUpDocFormatTab rebuilds the tabs with
 			// the new style's option lists. Without this, unsaved edits would be lost.
 			ReadBackDocFormatTab();
-			bool isDocXml = IsDocXml();
-			bool isDoxygen = IsDoxygen();
-			bool isNatural = IsNatural();
 			if ((commentStyle == "JavaDoc") || (commentStyle == "JSDoc"))
 			{
 				// JavaDoc ignores @brief entries
@@ -845,13 +842,13 @@ namespace FenlaLia
 						XmlDocument document = new XmlDocument();
 						document.XmlResolver = null;
 						document.Load(dstFilename);
-						EditListDialog dln = new EditListDialog(document.DocumentElement, "Replace", "word", "with", false,
+						EditListDialog dialog = new EditListDialog(document.DocumentElement, "Replace", "word", "with", false,
 											"Word", "Replacement", "Below is a list of the Replacements - add entries to force a particular casing for special terms.");
-						if (dln.ShowDialog(this) == DialogResult.OK)
+						if (dialog.ShowDialog(this) == DialogResult.OK)
 						{
 							document.Save(dstFilename);
 						}
-						dln.Dispose();
+						dialog.Dispose();
 						return;
 					}
 					else if (pathTags.Contains("Splittable"))
@@ -859,13 +856,13 @@ namespace FenlaLia
 						XmlDocument document = new XmlDocument();
 						document.XmlResolver = null;
 						document.Load(dstFilename);
-						EditListDialog dln = new EditListDialog(document.DocumentElement, "Item", "word", null, false,
+						EditListDialog dialog = new EditListDialog(document.DocumentElement, "Item", "word", null, false,
 											"Term", "Replacement", "Below is a list of non-splittable terms. These terms will be kept as a single 'word' in descriptions that Elrevan generates, and will use the specific casing given.");
-						if (dln.ShowDialog(this) == DialogResult.OK)
+						if (dialog.ShowDialog(this) == DialogResult.OK)
 						{
 							document.Save(dstFilename);
 						}
-						dln.Dispose();
+						dialog.Dispose();
 						return;
 					}
 					else if (pathTags.Contains("UserVariables"))
@@ -873,13 +870,13 @@ namespace FenlaLia
 						XmlDocument document = new XmlDocument();
 						document.XmlResolver = null;
 						document.Load(dstFilename);
-						EditListDialog dln = new EditListDialog(document.DocumentElement, "Variable", "name", "value", true,
+						EditListDialog dialog = new EditListDialog(document.DocumentElement, "Variable", "name", "value", true,
 											"Variable", "Value", "Below is a list of user-defined %variables%, which can be used within Rules to control Elrevan's output.");
-						if (dln.ShowDialog(this) == DialogResult.OK)
+						if (dialog.ShowDialog(this) == DialogResult.OK)
 						{
 							document.Save(dstFilename);
 						}
-						dln.Dispose();
+						dialog.Dispose();
 						return;
 					}
 					else

@@ -129,7 +129,7 @@ namespace FenlaLia
 			{
 				// Find the culture that matches the display name
 				//
-				CultureInfo[] cultures = (CultureInfo.GetCultures(CultureTypes.AllCultures));
+				CultureInfo[] cultures = CultureInfo.GetCultures(CultureTypes.AllCultures);
 				foreach (CultureInfo culture in cultures)
 				{
 					// The invariant culture has an empty name and is skipped so it is never chosen
@@ -165,7 +165,7 @@ namespace FenlaLia
 			//
 			// -- Tag live comment aids stuff
 			//
-			bool liveUpProorEnabled = GetPrefBool("DocComment", "LiveCommentUpdate", true);
+			bool liveUpdateEnabled = GetPrefBool("DocComment", "LiveCommentUpdate", true);
 			bool liveCreateEnabled = GetPrefBool("DocComment", "LiveCommentCreation", true);
 			bool liveTabNav = GetPrefBool("DocComment", "LiveTabNav", false);
 
@@ -175,7 +175,7 @@ namespace FenlaLia
 			SetPref("DocComment", "LiveCommentCreation", CheckBoxToText(uLiveCreateCheckBox));
 			// The previous live-aid values were read before the checkboxes were written, so
 			// comparing them against the stored values now shows whether the user changed them.
-			if (liveUpProorEnabled != GetPrefBool("DocComment", "LiveCommentUpdate", true) || liveCreateEnabled != GetPrefBool("DocComment", "LiveCommentCreation", true)
+			if (liveUpdateEnabled != GetPrefBool("DocComment", "LiveCommentUpdate", true) || liveCreateEnabled != GetPrefBool("DocComment", "LiveCommentCreation", true)
 				 || liveTabNav != GetPrefBool("DocComment", "LiveTabNav", false))
 			{
 				restartRequired = true;
@@ -366,10 +366,10 @@ namespace FenlaLia
 			//
 			// Comment location setting
 			//
-			string inserLocSetting = GetPrefString("DocComment", "InsertLocation", "AboveDecl", mPrefSetRoot);
-			if (inserLocSetting.Equals("BelowDecl", StringComparison.OrdinalIgnoreCase))
+			string insertLocSetting = GetPrefString("DocComment", "InsertLocation", "AboveDecl", mPrefSetRoot);
+			if (insertLocSetting.Equals("BelowDecl", StringComparison.OrdinalIgnoreCase))
 				uCommentLocationOption.SelectedIndex = 1;
-			else if (inserLocSetting.Equals("InsideScope", StringComparison.OrdinalIgnoreCase))
+			else if (insertLocSetting.Equals("InsideScope", StringComparison.OrdinalIgnoreCase))
 				uCommentLocationOption.SelectedIndex = 2;
 			else
 				uCommentLocationOption.SelectedIndex = 0;
@@ -463,8 +463,8 @@ namespace FenlaLia
 			}
 			else
 			{
-				mDocBoxFillColour = (uCustomFillColour.BackColor);
-				mDocBoxBorderColour = (uCustomBorderColour.BackColor);
+				mDocBoxFillColour = uCustomFillColour.BackColor;
+				mDocBoxBorderColour = uCustomBorderColour.BackColor;
 			}
 
 			// Set the prefs

@@ -7,7 +7,6 @@ using System.IO;
 using System.Windows.Forms;
 using System.Xml;
 using Microsoft.Win32;
-using CHECKED_COL = System.Drawing.Color;
 
 namespace FenlaLia
 {
@@ -37,7 +36,7 @@ namespace FenlaLia
             CorrectFontsOnWindowsXP( this );
 
          //font to use for the pattern-editing controls - set to a fixed-width font to make editing easier:
-         var fy11 = new Font ("Consolas", 7.5f);
+         var patternFont = new Font ("Consolas", 7.5f);
 
          //Load settings:
          if( mPrefsXml == null )
@@ -60,9 +59,9 @@ namespace FenlaLia
          uQuickSetupButton1.Enabled = !string.IsNullOrEmpty( exe_path );
          uQuickSetupButton2.Enabled = !string.IsNullOrEmpty( exe_path );
 
-         uSeparatorComboBox.Font  = fy11;
-         uSeparatorBComboBox.Font = fy11;
-         uBlankLineComboBox.Font = fy11;
+         uSeparatorComboBox.Font  = patternFont;
+         uSeparatorBComboBox.Font = patternFont;
+         uBlankLineComboBox.Font = patternFont;
          uSeparatorComboBox.SelectedIndex  = 0;
          uSeparatorBComboBox.SelectedIndex = 0;
          uBlankLineComboBox.SelectedIndex = 0;
@@ -97,7 +96,6 @@ namespace FenlaLia
          uDateCultureCombo.Sorted = true; //sorted list, with "(Current culture)" in first position:
          uDateCultureCombo.Items.Add("(Current culture)");
          object selected_culture = uDateCultureCombo.Items[0];
-         int count = 0;
          // "(Current culture)" is the selection when no culture name matches the saved value,
          // including the empty default.
          foreach( CultureInfo culture in CultureInfo.GetCultures(CultureTypes.AllCultures) )
@@ -110,7 +108,6 @@ namespace FenlaLia
                if( culture.Name == current_culture )
                   selected_culture = culture.DisplayName;
             }
-            count++;
          }
          // The item was added after sorting was turned on, so it is chosen by value, not by index.
          uDateCultureCombo.SelectedItem = selected_culture;
@@ -282,7 +279,7 @@ namespace FenlaLia
          uColumniseMinWhitespace.Checked      = GetPrefBool( "Columnise", "MinimiseWhitespace", true );
 
          if (!string.IsNullOrEmpty(FindRulesFile("DocComment.xml", true)))
-            uStorePrefsOnPathButton.ForeColor = CHECKED_COL.DarkGreen;
+            uStorePrefsOnPathButton.ForeColor = Color.DarkGreen;
 
          //Go through all the "documentation advanced options" buttons' tags and change the button appearances if the files exist:
          foreach( Control c in uDocAdvancedTab.Controls )
@@ -299,7 +296,7 @@ namespace FenlaLia
             string[] path_bits = tag.Split( new[]{"\\"}, StringSplitOptions.RemoveEmptyEntries );
             string filename = path_bits[path_bits.Length-1] + ".xml";
             if( !string.IsNullOrEmpty(FindRulesFile(filename, true)) )
-               btn.ForeColor = CHECKED_COL.DarkGreen;
+               btn.ForeColor = Color.DarkGreen;
          }
 
          // The handler is called directly with null arguments so the dependent controls match the
@@ -338,11 +335,11 @@ namespace FenlaLia
       /////// Utilities:
 
       /// <summary>Adds a menu/cm option's checkbox to the listbox</summary>
-      private void AddShowInMenuOption( CheckedListBox uMainMenuList, 
+      private void AddShowInMenuOption( CheckedListBox list, 
                                         string menuId, string cmdName, string UiText, bool defaultState )
       {
          var cmd = new CmdItem(menuId,cmdName,UiText,defaultState);
-         uMainMenuList.Items.Add(cmd, cmd.IsChecked);
+         list.Items.Add(cmd, cmd.IsChecked);
       }
       /// <summary>Ensures that the XML document exists and has a Prefs tag</summary>
       private static void EnsurePrefsDocExists()
@@ -533,44 +530,44 @@ namespace FenlaLia
                                     XmlElement rootXml=null )
       {
          Color? retval = defaultValue;
-         string xx = GetPrefString( cat, prefName, "Default", rootXml );
-         if( xx != "Default" )
+         string colourText = GetPrefString( cat, prefName, "Default", rootXml );
+         if( colourText != "Default" )
          {
             try
             {
                int[] cpts = new int[]{0xFF,0,0,0};
 
-               if( xx.StartsWith("#") )
+               if( colourText.StartsWith("#") )
                {
                   //read as hex
-                  xx = xx.Substring(1); //drop the "#"
+                  colourText = colourText.Substring(1); //drop the "#"
                   // Six or fewer hex digits have no alpha, so "ff" is put in front. Eight digits,
                   // such as the "#80RRGGBB" form written by SetPref, keep their own alpha.
-                  if( xx.Length <= 6 )
-                     xx = "ff" + xx; //default alpha to ff
+                  if( colourText.Length <= 6 )
+                     colourText = "ff" + colourText; //default alpha to ff
                   // The padding means a short value like "#12" still yields four two-digit pieces
                   // instead of throwing in Substring. Missing digits read as zero.
-                  xx += "000000"; //pad so that all 4 components can be read
+                  colourText += "000000"; //pad so that all 4 components can be read
                   for( int cpt=0; cpt<cpts.Length; cpt++ )
                   {
-                     string b = xx.Substring(cpt*2, 2);
+                     string b = colourText.Substring(cpt*2, 2);
                      cpts[cpt] = System.Convert.ToInt32(b, 16) & 0xff;
                   }
                }
                else
                {
                   // a list of numbers for "r,g,b,a"
-                  var bits = xx.Split( new[]{","} , StringSplitOptions.None );
+                  var bits = colourText.Split( new[]{","} , StringSplitOptions.None );
                   // With fewer than four numbers the list is read as "r,g,b" and the default alpha
                   // of 0xFF is kept. With four or more it is read as "a,r,g,b".
                   int cpt = (bits.Length<4) ? 1 : 0;
-                  foreach( var featom in bits )
+                  foreach( var bit in bits )
                   {
                      if( cpt >= cpts.Length )
                         break;
                      // A piece that does not parse still advances the index. TryParse leaves that
                      // component at zero.
-                     if( int.TryParse( featom , out cpts[cpt] ) )
+                     if( int.TryParse( bit , out cpts[cpt] ) )
                         cpts[cpt] &= 0xff;
                      cpt++;
                   }
