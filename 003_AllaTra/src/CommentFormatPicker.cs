@@ -36,47 +36,25 @@ namespace AllaTra
 
 		private Label mTitle;
 
-		private static string mDocXmlHelp = string.Concat(new string[]
-		{
-			"Documentation XML format embeds entries within <tag> XML tags </xml>",
-			Environment.NewLine,
-			Environment.NewLine,
-			"This format can be used with many documentation systems (including Sandcastle, Doxygen, and the ",
-			Environment.NewLine,
-			"Visual Studio Intellisense engine. In some languages Visual Studio will display the documentation ",
-			Environment.NewLine,
-			"in tool-tips as you type class names and method calls, so this format is recommended for VB, C# and C++."
-		});
+		private static string mDocXmlHelp =
+			"Documentation XML format embeds entries within <tag> XML tags </xml>" + Environment.NewLine + Environment.NewLine +
+			"This format can be used with many documentation systems (including Sandcastle, Doxygen, and the " + Environment.NewLine +
+			"Visual Studio Intellisense engine. In some languages Visual Studio will display the documentation " + Environment.NewLine +
+			"in tool-tips as you type class names and method calls, so this format is recommended for VB, C# and C++.";
 
-		private static string mDoxygenHelp = string.Concat(new string[]
-		{
-			"The Doxygen (Qt style) format starts entries with commands prefixed by a '\\' character. ",
-			Environment.NewLine,
-			Environment.NewLine,
-			"As it does not use additional tags to end each entry, it gives a more readable comment block than DocumentationXML.",
-			Environment.NewLine,
-			Environment.NewLine,
-			"This format can be used with the Doxygen documentation system."
-		});
+		private static string mDoxygenHelp =
+			"The Doxygen (Qt style) format starts entries with commands prefixed by a '\\' character. " + Environment.NewLine + Environment.NewLine +
+			"As it does not use additional tags to end each entry, it gives a more readable comment block than DocumentationXML." + Environment.NewLine + Environment.NewLine +
+			"This format can be used with the Doxygen documentation system.";
 
-		private static string mJavaDocHelp = string.Concat(new string[]
-		{
-			"The Doxygen (JavaDoc style) format starts entries with commands prefixed by an '@' character. ",
-			Environment.NewLine,
-			Environment.NewLine,
-			"As it does not use additional tags to end each entry, it gives a more readable comment block than DocumentationXML.",
-			Environment.NewLine,
-			Environment.NewLine,
-			"This format can be used with the JavaDoc or Doxygen documentation systems."
-		});
+		private static string mJavaDocHelp =
+			"The Doxygen (JavaDoc style) format starts entries with commands prefixed by an '@' character. " + Environment.NewLine + Environment.NewLine +
+			"As it does not use additional tags to end each entry, it gives a more readable comment block than DocumentationXML." + Environment.NewLine + Environment.NewLine +
+			"This format can be used with the JavaDoc or Doxygen documentation systems.";
 
-		private static string mNaturalHelp = string.Concat(new string[]
-		{
-			"The NaturalDocs format starts entries with commands followed by a ':' character. ",
-			Environment.NewLine,
-			Environment.NewLine,
-			"It's a less well supported format, but results in a very readable comment for in-source documentation."
-		});
+		private static string mNaturalHelp =
+			"The NaturalDocs format starts entries with commands followed by a ':' character. " + Environment.NewLine + Environment.NewLine +
+			"It's a less well supported format, but results in a very readable comment for in-source documentation.";
 
 		/// <summary>
 		/// Each example label carries its radio button in Tag, and the same help text goes on both
@@ -93,14 +71,14 @@ namespace AllaTra
 			this.mDoxygenExample.Tag = this.mFormatDoxygen;
 			this.mJavaDocExample.Tag = this.mFormatJavaDoc;
 			this.mNaturalExample.Tag = this.mFormatNatural;
-			this.mToolTip.SetToolTip(this.mFormatDocXml, CommentFormatPicker.mDocXmlHelp);
-			this.mToolTip.SetToolTip(this.mDocXmlExample, CommentFormatPicker.mDocXmlHelp);
-			this.mToolTip.SetToolTip(this.mFormatDoxygen, CommentFormatPicker.mDoxygenHelp);
-			this.mToolTip.SetToolTip(this.mDoxygenExample, CommentFormatPicker.mDoxygenHelp);
-			this.mToolTip.SetToolTip(this.mFormatJavaDoc, CommentFormatPicker.mJavaDocHelp);
-			this.mToolTip.SetToolTip(this.mJavaDocExample, CommentFormatPicker.mJavaDocHelp);
-			this.mToolTip.SetToolTip(this.mFormatNatural, CommentFormatPicker.mNaturalHelp);
-			this.mToolTip.SetToolTip(this.mNaturalExample, CommentFormatPicker.mNaturalHelp);
+			this.mToolTip.SetToolTip(this.mFormatDocXml, mDocXmlHelp);
+			this.mToolTip.SetToolTip(this.mDocXmlExample, mDocXmlHelp);
+			this.mToolTip.SetToolTip(this.mFormatDoxygen, mDoxygenHelp);
+			this.mToolTip.SetToolTip(this.mDoxygenExample, mDoxygenHelp);
+			this.mToolTip.SetToolTip(this.mFormatJavaDoc, mJavaDocHelp);
+			this.mToolTip.SetToolTip(this.mJavaDocExample, mJavaDocHelp);
+			this.mToolTip.SetToolTip(this.mFormatNatural, mNaturalHelp);
+			this.mToolTip.SetToolTip(this.mNaturalExample, mNaturalHelp);
 		}
 
 		/// <summary>

@@ -34,9 +34,9 @@ namespace AllaTra
 
 		private string currentBody;
 
-		private string s0tag;
+		private string frameTag;
 
-		private string s1tag;
+		private string textTag;
 
 		private string headTag;
 
@@ -76,8 +76,8 @@ namespace AllaTra
 			string prefString = wiz.GetPrefString("DocComment", "CommentStyle", "DocXml").ToUpper();
 			// prefString was upper-cased above, so these comparisons match only because they
 			// ignore case.
-			this.mIsDoxygen = (prefString.Equals("Doxygen", StringComparison.OrdinalIgnoreCase));
-			this.mIsNatural = (prefString.Equals("Natural", StringComparison.OrdinalIgnoreCase));
+			this.mIsDoxygen = prefString.Equals("Doxygen", StringComparison.OrdinalIgnoreCase);
+			this.mIsNatural = prefString.Equals("Natural", StringComparison.OrdinalIgnoreCase);
 			// Any style other than Doxygen or Natural, including an unrecognised one, is handled
 			// as DocXml.
 			this.mIsDocXml = (!this.mIsDoxygen && !this.mIsNatural);
@@ -88,7 +88,6 @@ namespace AllaTra
 			{
 				prefString = "JAVADOC";
 			}
-			Assembly.GetExecutingAssembly().GetManifestResourceNames();
 			// The resource name is built from PrefBaseName, e.g.
 			// "AllaTra.Resources.GroupFormatPickerData.xml" on the group page.
 			System.IO.Stream manifestResourceStream = Assembly.GetExecutingAssembly().GetManifestResourceStream("AllaTra.Resources." + this.PrefBaseName + "FormatPickerData.xml");
@@ -110,8 +109,8 @@ namespace AllaTra
 			this.currentTag = wiz.GetPrefString("Format", this.PrefBaseName + "Tag", "");
 			this.currentNewline = wiz.GetPrefString("Format", this.PrefBaseName + "Newline", "");
 			this.currentBody = wiz.GetPrefString("Format", this.PrefBaseName + "Body", "");
-			this.s0tag = RichLabel.GetStyleTag(0);
-			this.s1tag = RichLabel.GetStyleTag(1);
+			this.frameTag = RichLabel.GetStyleTag(0);
+			this.textTag = RichLabel.GetStyleTag(1);
 			this.headTag = RichLabel.GetStyleTag(2);
 			// Default is 140 unless the root has an entryHeight attribute. If that attribute does
 			// not parse, TryParse sets entryHeight to 0.
@@ -133,7 +132,7 @@ namespace AllaTra
 			foreach (XmlNode childNode in this.mSkinDoc.DocumentElement.ChildNodes)
 			{
 				XmlElement xmlElement = childNode as XmlElement;
-				if (xmlElement != null && !(xmlElement.Name != "Entry"))
+				if (xmlElement != null && xmlElement.Name == "Entry")
 				{
 					string entryName = xmlElement.GetAttribute("name");
 					// This is a substring test against the upper-cased style, so one entry can
@@ -165,17 +164,9 @@ namespace AllaTra
 			// entry that spells them out.
 			if (!this.currentSelected && (!string.IsNullOrEmpty(this.currentTag) || !string.IsNullOrEmpty(this.currentNewline) || !string.IsNullOrEmpty(this.currentBody)))
 			{
-				string customText = string.Concat(new string[]
-				{
-					this.currentTag,
-					" after the tag,",
-					Environment.NewLine,
-					this.currentNewline,
-					" after each newline,",
-					Environment.NewLine,
-					this.currentBody,
-					" after the entry text."
-				});
+				string customText = this.currentTag + " after the tag," + Environment.NewLine
+					+ this.currentNewline + " after each newline," + Environment.NewLine
+					+ this.currentBody + " after the entry text.";
 				// A null formatXml means PanelDeactivated finds no XmlElement for this button and
 				// leaves the stored values as they are.
 				this.selectedButton = this.AddEntry(null, "Custom", this.currentTag, this.currentNewline, this.currentBody, customText, false, true);
@@ -220,7 +211,7 @@ namespace AllaTra
 			// same number of lines.
 			if (!this.sepTop.StartsWith("(None)", StringComparison.OrdinalIgnoreCase))
 			{
-				richLabel.Text = richLabel.Text + this.s0tag + this.sepTop + Environment.NewLine;
+				richLabel.Text = richLabel.Text + this.frameTag + this.sepTop + Environment.NewLine;
 			}
 			else
 			{
@@ -228,31 +219,18 @@ namespace AllaTra
 			}
 			// RemoveEmptyEntries also drops blank lines in the middle of the text, and "\r\n"
 			// yields one line instead of two.
-			string[] lines = text.Split(new char[]
-			{
-				'\n',
-				'\r'
-			}, System.StringSplitOptions.RemoveEmptyEntries);
+			string[] lines = text.Split(new char[] { '\n', '\r' }, StringSplitOptions.RemoveEmptyEntries);
 			for (int i = 0; i < lines.Length; i++)
 			{
 				// Every line is shown except a last line that is only whitespace.
 				if (i != lines.Length - 1 || !string.IsNullOrEmpty(lines[i].Trim()))
 				{
-					richLabel.Text = string.Concat(new string[]
-					{
-						richLabel.Text,
-						this.s0tag,
-						this.lineHead,
-						this.s1tag,
-						" ",
-						lines[i],
-						Environment.NewLine
-					});
+					richLabel.Text = richLabel.Text + this.frameTag + this.lineHead + this.textTag + " " + lines[i] + Environment.NewLine;
 				}
 			}
 			if (!this.sepBot.StartsWith("(None)", StringComparison.OrdinalIgnoreCase))
 			{
-				richLabel.Text = richLabel.Text + this.s0tag + this.sepBot + Environment.NewLine;
+				richLabel.Text = richLabel.Text + this.frameTag + this.sepBot + Environment.NewLine;
 			}
 			else
 			{
@@ -277,7 +255,7 @@ namespace AllaTra
 			{
 				this.selectedButton = radioButton;
 			}
-			this.pos.Y = this.pos.Y + (this.entryHeight + 10);
+			this.pos.Y += this.entryHeight + 10;
 			return radioButton;
 		}
 
@@ -293,7 +271,7 @@ namespace AllaTra
 				RadioButton radioButton = control as RadioButton;
 				if (radioButton != null && radioButton.Checked)
 				{
-					xmlElement = (radioButton.Tag as XmlElement);
+					xmlElement = radioButton.Tag as XmlElement;
 					break;
 				}
 			}
