@@ -82,42 +82,28 @@ namespace NorneNor
 			string pathKeyName = addinPathKeyName + @"\LookInFolders";
 
 			// Key that must be set to 1 (DWORD): path is HKCU\Software\Microsoft\VisualStudio\Visual StudioXX.0\AutomationOptions
-			try
+			// CreateSubKey opens the key or creates it, so this also works when the key is
+			// absent. A failed write is passed on, so the installer reports the add-in path as not
+			// registered.
+			var key = Registry.CurrentUser.CreateSubKey(addinPathKeyName);
+			if (key != null)
 			{
-				// CreateSubKey opens the key or creates it, so this also works when the key is
-				// absent.
-				var key = Registry.CurrentUser.CreateSubKey(addinPathKeyName);
-				if (key != null)
-				{
-					key.SetValue("LoadAddins", 1, RegistryValueKind.DWord);
-					key.Close(); key = null;
-				}
-			}
-			catch (Exception)
-			{
-				// Passed on, so the installer reports the add-in path as not registered.
-				throw;
+				key.SetValue("LoadAddins", 1, RegistryValueKind.DWord);
+				key.Close(); key = null;
 			}
 
 			// Add path to addin search path (if it does not already exist): path is HKCU\Software\Microsoft\VisualStudio\Visual StudioXX.0\AutomationOptions\LookInFolders
-			try
+			key = Registry.CurrentUser.CreateSubKey(pathKeyName);
+			if (key != null)
 			{
-				var key = Registry.CurrentUser.CreateSubKey(pathKeyName);
-				if (key != null)
+				// The folder path is stored as the value name with empty data; an existing
+				// entry is left untouched so repeated installs add no duplicates.
+				if (key.GetValue(this.RegistrationInstallPath) == null)
 				{
-					// The folder path is stored as the value name with empty data; an existing
-					// entry is left untouched so repeated installs add no duplicates.
-					if (key.GetValue(this.RegistrationInstallPath) == null)
-					{
-						key.SetValue(this.RegistrationInstallPath, string.Empty, RegistryValueKind.String);
-					}
-
-					key.Close(); key = null;
+					key.SetValue(this.RegistrationInstallPath, string.Empty, RegistryValueKind.String);
 				}
-			}
-			catch (Exception)
-			{
-				throw;
+
+				key.Close(); key = null;
 			}
 		}
 	}
