@@ -104,11 +104,12 @@ public class AllaTraTests : IDisposable
     [Fact]
     public void PrefsReadAsThePreferencesWindowReadsThem()
     {
-        Open("<Format><A value=''/><B value='Default'/><C value='Yes'/><D value='0'/><E value='x'/></Format>");
+        Open("<Format><A value=''/><B value='Default'/><C value='Yes'/><D value='0'/><E value='x'/><F value='T'/></Format>");
         Assert.Equal(new[] { "d", "d", "d" }, new[] { "A", "B", "Unset" }.Select(n => mWizard.GetPrefString("Format", n, "d")));
         Assert.True(mWizard.GetPrefBool("Format", "C", false));
         Assert.False(mWizard.GetPrefBool("Format", "D", true));
         Assert.True(mWizard.GetPrefBool("Format", "E", true));
+        Assert.True(mWizard.GetPrefBool("Format", "F", false));
     }
 
     // Only the stored style's presets are listed, the default one chosen when nothing is stored,

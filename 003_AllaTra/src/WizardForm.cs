@@ -114,8 +114,9 @@ namespace AllaTra
 			string value = this.GetPrefString(cat, name, "Default");
 			if (value.Length > 1)
 			{
-				value = value.Substring(0, 1).ToLower();
+				value = value.Substring(0, 1);
 			}
+			value = value.ToLower();
 			if ("yt1".Contains(value))
 			{
 				return true;
